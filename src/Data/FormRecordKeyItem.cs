@@ -93,6 +93,7 @@ namespace RenveDor.Data
             recoredItem.IsStartCapsLock = checkEditStartCapsLock.Checked;
             recoredItem.IsStartNumLock = checkEditStartNumLock.Checked;
             recoredItem.IsLockView = checkEditViewLock.Checked;
+            recoredItem.ShortKey = keyScanEditShortKey.SeletedKeyData;
 
             // Clear empties the list object the item held until now, so any other holder of that
             // same list also sees it empty. The item then gets a fresh copy that does not share
