@@ -21,6 +21,8 @@ namespace RenveDor.Tests
 
         static Ui()
         {
+            // Mono fixes the user settings' folder on first use, so it is set once for the run.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "renvedor-test-settings-" + Guid.NewGuid().ToString("N")));
             using var ready = new ManualResetEventSlim();
             SynchronizationContext ctx = null;
             var thread = new Thread(() =>
