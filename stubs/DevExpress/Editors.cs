@@ -484,14 +484,52 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A number editor: decimal Value, spin buttons ±1, typed text committed by DoValidate.</summary>
-    public class SpinEdit : ButtonEdit
+    /// <summary>Shared part of SpinEdit and TimeSpanEdit: spin buttons and the Up/Down keys step the value.</summary>
+    public abstract class BaseSpinEdit : ButtonEdit
     {
         private static readonly EditorButton[] SpinButtons =
         {
             new EditorButton(ButtonPredefines.SpinUp), new EditorButton(ButtonPredefines.SpinDown)
         };
 
+        protected override IList<EditorButton> DisplayButtons => SpinButtons;
+
+        protected override void OnDisplayButtonClick(EditorButton button)
+        {
+            switch (button.Kind)
+            {
+                case ButtonPredefines.SpinUp:
+                case ButtonPredefines.Up:
+                case ButtonPredefines.Plus:
+                    this.Spin(1);
+                    break;
+                case ButtonPredefines.SpinDown:
+                case ButtonPredefines.Down:
+                case ButtonPredefines.Minus:
+                    this.Spin(-1);
+                    break;
+                default:
+                    base.OnDisplayButtonClick(button);
+                    break;
+            }
+        }
+
+        protected override void OnMaskBoxKeyDown(KeyEventArgs e)
+        {
+            base.OnMaskBoxKeyDown(e);
+            if (!e.Handled && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+            {
+                this.Spin(e.KeyCode == Keys.Up ? 1 : -1);
+                e.Handled = true;
+            }
+        }
+
+        protected abstract void Spin(int direction);
+    }
+
+    /// <summary>A number editor: decimal Value, spin buttons ±1, typed text committed by DoValidate.</summary>
+    public class SpinEdit : BaseSpinEdit
+    {
         public SpinEdit()
         {
             this.EditValue = 0m;
@@ -510,8 +548,6 @@ namespace DevExpress.XtraEditors
         protected override bool CommitsWhileTyping => false;
 
         protected override bool IsTextReadOnly => this.Properties.ReadOnly;
-
-        protected override IList<EditorButton> DisplayButtons => SpinButtons;
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
 
@@ -544,37 +580,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEditValueChangedCore() => this.ValueChanged?.Invoke(this, EventArgs.Empty);
 
-        protected override void OnDisplayButtonClick(EditorButton button)
-        {
-            switch (button.Kind)
-            {
-                case ButtonPredefines.SpinUp:
-                case ButtonPredefines.Up:
-                case ButtonPredefines.Plus:
-                    this.Spin(1);
-                    break;
-                case ButtonPredefines.SpinDown:
-                case ButtonPredefines.Down:
-                case ButtonPredefines.Minus:
-                    this.Spin(-1);
-                    break;
-                default:
-                    base.OnDisplayButtonClick(button);
-                    break;
-            }
-        }
-
-        protected override void OnMaskBoxKeyDown(KeyEventArgs e)
-        {
-            base.OnMaskBoxKeyDown(e);
-            if (!e.Handled && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
-            {
-                this.Spin(e.KeyCode == Keys.Up ? 1 : -1);
-                e.Handled = true;
-            }
-        }
-
-        private void Spin(int direction)
+        protected override void Spin(int direction)
         {
             if (this.Properties.ReadOnly)
             {
@@ -586,13 +592,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A time span editor showing hh:mm:ss.ff; spin buttons ±1 second, typed text committed by DoValidate.</summary>
-    public class TimeSpanEdit : ButtonEdit
+    public class TimeSpanEdit : BaseSpinEdit
     {
-        private static readonly EditorButton[] SpinButtons =
-        {
-            new EditorButton(ButtonPredefines.SpinUp), new EditorButton(ButtonPredefines.SpinDown)
-        };
-
         public TimeSpanEdit()
         {
             this.EditValue = System.TimeSpan.Zero;
@@ -609,8 +610,6 @@ namespace DevExpress.XtraEditors
         protected override bool CommitsWhileTyping => false;
 
         protected override bool IsTextReadOnly => this.Properties.ReadOnly;
-
-        protected override IList<EditorButton> DisplayButtons => SpinButtons;
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeSpanEdit();
 
@@ -643,37 +642,7 @@ namespace DevExpress.XtraEditors
             return parsed;
         }
 
-        protected override void OnDisplayButtonClick(EditorButton button)
-        {
-            switch (button.Kind)
-            {
-                case ButtonPredefines.SpinUp:
-                case ButtonPredefines.Up:
-                case ButtonPredefines.Plus:
-                    this.Spin(1);
-                    break;
-                case ButtonPredefines.SpinDown:
-                case ButtonPredefines.Down:
-                case ButtonPredefines.Minus:
-                    this.Spin(-1);
-                    break;
-                default:
-                    base.OnDisplayButtonClick(button);
-                    break;
-            }
-        }
-
-        protected override void OnMaskBoxKeyDown(KeyEventArgs e)
-        {
-            base.OnMaskBoxKeyDown(e);
-            if (!e.Handled && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
-            {
-                this.Spin(e.KeyCode == Keys.Up ? 1 : -1);
-                e.Handled = true;
-            }
-        }
-
-        private void Spin(int direction)
+        protected override void Spin(int direction)
         {
             if (this.Properties.ReadOnly)
             {
