@@ -245,6 +245,7 @@ namespace RenveDor
 
             // The only validation rule: a negative repeat count sets an error on the spinner, and
             // HasErrors below stops the run.
+            spinEditRepeat.DoValidate();
             if (spinEditRepeat.Value < 0)
             {
                 dxErrorProviderItem.SetError(spinEditRepeat, "0보다 커야합니다.");
