@@ -1,6 +1,6 @@
 // Stand-in for DevExpress WinForms (not the real library), written on System.Windows.Forms:
 // XtraMessageBox (a real modal XtraForm with one button per answer) and DXErrorProvider
-// (a WinForms ErrorProvider that also remembers the errors it shows).
+// (a red error mark drawn inside the editor, with the text as a tooltip; it remembers the errors).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
