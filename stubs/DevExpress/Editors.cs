@@ -496,22 +496,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnDisplayButtonClick(EditorButton button)
         {
-            switch (button.Kind)
-            {
-                case ButtonPredefines.SpinUp:
-                case ButtonPredefines.Up:
-                case ButtonPredefines.Plus:
-                    this.Spin(1);
-                    break;
-                case ButtonPredefines.SpinDown:
-                case ButtonPredefines.Down:
-                case ButtonPredefines.Minus:
-                    this.Spin(-1);
-                    break;
-                default:
-                    base.OnDisplayButtonClick(button);
-                    break;
-            }
+            this.Spin(button.Kind == ButtonPredefines.SpinUp ? 1 : -1);
         }
 
         protected override void OnMaskBoxKeyDown(KeyEventArgs e)
