@@ -98,8 +98,8 @@ namespace RenveDor
 
         /// <summary>
         /// Copies every editor value into SelectedItem. Each DoValidate runs first so that text
-        /// typed but not yet committed is parsed before it is read. This throws if no row is
-        /// focused, because SelectedItem is then null.
+        /// typed but not yet committed is parsed before it is read. Nothing is copied while no
+        /// row is focused, because SelectedItem is then null.
         /// </summary>
         private void applyData()
         {
@@ -108,6 +108,11 @@ namespace RenveDor
             timeSpanEditBetweenChars.DoValidate();
             timeSpanEditAfterTabKey.DoValidate();
             timeSpanEditAfterEnterKey.DoValidate();
+            if (SelectedItem is null)
+            {
+                return;
+            }
+
             SelectedItem.Repeat = (int)spinEditRepeat.Value;
             // TimeSpan values are stored as whole milliseconds. For example, 00:00:01.50 becomes
             // 1500. The int cast drops any fraction and would overflow for spans longer than about
@@ -191,9 +196,13 @@ namespace RenveDor
 
             // These three fields are written directly and then written again by applyData from the
             // same editors, so the result is the same either way.
-            SelectedItem.Repeat = (int)spinEditRepeat.Value;
-            SelectedItem.TimeBetweenItems = (int)timeSpanEditBetweenItems.TimeSpan.TotalMilliseconds;
-            SelectedItem.HoldWindow = checkEditHoldWindow.Checked;
+            if (SelectedItem is not null)
+            {
+                SelectedItem.Repeat = (int)spinEditRepeat.Value;
+                SelectedItem.TimeBetweenItems = (int)timeSpanEditBetweenItems.TimeSpan.TotalMilliseconds;
+                SelectedItem.HoldWindow = checkEditHoldWindow.Checked;
+            }
+
             this.applyData();
             this.isUpdate = false;
         }
@@ -618,7 +627,7 @@ namespace RenveDor
 
         private void spinEditTimeBetween_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.isUpdate)
+            if (this.isUpdate || SelectedItem is null)
             {
                 return;
             }
@@ -630,7 +639,7 @@ namespace RenveDor
 
         private void timeBetweenEditChars_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.isUpdate)
+            if (this.isUpdate || SelectedItem is null)
             {
                 return;
             }
@@ -642,7 +651,7 @@ namespace RenveDor
 
         private void timeBetweenEditTabKey_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.isUpdate)
+            if (this.isUpdate || SelectedItem is null)
             {
                 return;
             }
@@ -654,7 +663,7 @@ namespace RenveDor
 
         private void timeBetweenEditEnterKey_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.isUpdate)
+            if (this.isUpdate || SelectedItem is null)
             {
                 return;
             }

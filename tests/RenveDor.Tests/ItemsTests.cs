@@ -163,6 +163,15 @@ public class ItemsTests
         Assert.Equal("True False 0 3250 4250 5250 6250", Options(f));
     }, "ab", Options);
 
+    [Fact]
+    public void RunOptionsAndExecuteWithNoItem() => Run(f =>
+    {
+        F<CheckEdit>(f, E[0]).Toggle();
+        Key(F<TextEdit>(f, E[4]), Keys.Enter, "0:0:2");
+        Click(f, "Execute");
+        Assert.Equal("True True 0 500 2000 0 0", Options(f));
+    });
+
     static string Window(Form x) => $"{x.TopMost} {V(x).OptionsView.ShowPreview} {F<LayoutControlGroup>(x, "layoutControlGroupDelayTime").Expanded} {x.DesktopBounds}";
 
     [Fact]
