@@ -519,8 +519,8 @@ namespace RenveDor
                 // Moves focus to the row under the cursor before the right-click menu opens, so
                 // menu commands act on that row. A click outside any row gives a handle that does
                 // not point at a row.
-                var view = gridViewItems.CalcHitInfo(e.Location);
-                gridViewItems.FocusedRowHandle = view.RowHandle;
+                var hitInfo = gridViewItems.CalcHitInfo(e.Location);
+                gridViewItems.FocusedRowHandle = hitInfo.RowHandle;
             }
         }
 

@@ -152,10 +152,8 @@ namespace RenveDor
         {
             bool changSpliteData = false;
 
-            foreach (Object s in imageComboBoxEditScreen.Properties.Items)
+            foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem item in imageComboBoxEditScreen.Properties.Items)
             {
-                DevExpress.XtraEditors.Controls.ImageComboBoxItem item =
-                                    s as DevExpress.XtraEditors.Controls.ImageComboBoxItem;
                 SelectScreen screen = item.Value as SelectScreen;
 
                 // Stops at the first modified screen, since one difference is enough to ask the
@@ -167,9 +165,6 @@ namespace RenveDor
                 }
 
             }
-
-            int comobox1 = Convert.ToInt32(comboBoxEditSplitWindowWidth.EditValue);
-            int comobox2 = Convert.ToInt32(comboBoxEditSplitWindowHeight.EditValue);
 
             // Only debug logging and split values count as changes. Setting a password saves
             // through its own dialog and never triggers this prompt.
@@ -205,10 +200,8 @@ namespace RenveDor
             {
                 dxErrorProvider.ClearErrors();
                
-                foreach (Object s in imageComboBoxEditScreen.Properties.Items)
+                foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem item in imageComboBoxEditScreen.Properties.Items)
                 {
-                    DevExpress.XtraEditors.Controls.ImageComboBoxItem item =
-                                        s as DevExpress.XtraEditors.Controls.ImageComboBoxItem;
                     SelectScreen screen = item.Value as SelectScreen;
 
                     // Every screen copy is applied before the single SpliteScreen.Save(), so all
