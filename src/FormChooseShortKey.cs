@@ -13,7 +13,7 @@ namespace RenveDor
 {
     public partial class FormChooseShortKey : XtraForm
     {
-        public delegate void SelectedItemDelegate(object sender, RecoredKeyItem item, bool isOnec = false);
+        public delegate void SelectedItemDelegate(object sender, RecoredKeyItem item, bool isOnce = false);
 
         public event SelectedItemDelegate SelectedItemEvent;
 

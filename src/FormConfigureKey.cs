@@ -30,13 +30,13 @@ namespace RenveDor
                         continue;
                     }
 
-                    // Each item holds a Clon() of the screen, so the width and height handlers
+                    // Each item holds a Clone() of the screen, so the width and height handlers
                     // edit the copy rather than the entry in ScreenListDictionary. Apply() in Save
                     // then pushes the copies back. Image index 0 marks the primary screen and -1
                     // shows no image.
                     imageComboBoxEditScreen.Properties.Items.Add(
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem(
-                                screen.Clon(), 
+                                screen.Clone(), 
                                 screen.Primary ? 0 : -1
                             )
                         );
@@ -150,7 +150,7 @@ namespace RenveDor
 
         private void FormConfigureKey_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool changSpliteData = false;
+            bool changeSpliteData = false;
 
             foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem item in imageComboBoxEditScreen.Properties.Items)
             {
@@ -160,7 +160,7 @@ namespace RenveDor
                 // question.
                 if (SpliteScreen.IsModify(screen))
                 {
-                    changSpliteData = true;
+                    changeSpliteData = true;
                     break;
                 }
 
@@ -170,7 +170,7 @@ namespace RenveDor
             // through its own dialog and never triggers this prompt.
             if (
                 (GlobalRenveDor.DebugEnable != barCheckItemDebug.Checked) ||
-                changSpliteData
+                changeSpliteData
                  )
             {
                 // The default button is No, so pressing Enter closes the dialog without saving.

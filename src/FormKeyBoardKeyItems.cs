@@ -22,7 +22,7 @@ namespace RenveDor
         public FormKeyBoardKeyItems(InputKeyItem item) : this()
         {
             this.Text = "Edit Key";
-            this.keyScanEditKey.SeletedKeyData = item.Key;
+            this.keyScanEditKey.SelectedKeyData = item.Key;
         }
 
         #region Event
@@ -42,7 +42,7 @@ namespace RenveDor
         {
             this.dxErrorProviderKey.ClearErrors();
 
-            var keyData = this.keyScanEditKey.SeletedKeyData;
+            var keyData = this.keyScanEditKey.SelectedKeyData;
 
             // Nothing is applied and the dialog stays open.
             if (keyData == Keys.None)

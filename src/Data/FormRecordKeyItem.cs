@@ -64,7 +64,7 @@ namespace RenveDor.Data
             this.checkEditStartCapsLock.Checked = recoredItem.IsStartCapsLock;
             this.checkEditStartNumLock.Checked = recoredItem.IsStartNumLock;
             this.checkEditViewLock.Checked = recoredItem.IsLockView;
-            this.keyScanEditShortKey.SeletedKeyData = recoredItem.ShortKey;
+            this.keyScanEditShortKey.SelectedKeyData = recoredItem.ShortKey;
 
             setButtonEnable();
 
@@ -93,7 +93,7 @@ namespace RenveDor.Data
             recoredItem.IsStartCapsLock = checkEditStartCapsLock.Checked;
             recoredItem.IsStartNumLock = checkEditStartNumLock.Checked;
             recoredItem.IsLockView = checkEditViewLock.Checked;
-            recoredItem.ShortKey = keyScanEditShortKey.SeletedKeyData;
+            recoredItem.ShortKey = keyScanEditShortKey.SelectedKeyData;
 
             // Clear empties the list object the item held until now, so any other holder of that
             // same list also sees it empty. The item then gets a fresh copy that does not share

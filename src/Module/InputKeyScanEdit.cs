@@ -24,7 +24,7 @@ namespace RenveDor.Module
         /// The scanned key with its modifiers, Keys.None while empty. Setting it goes through
         /// EditValue, so a cancelled EditValueChanging keeps the old key.
         /// </summary>
-        public Keys SeletedKeyData
+        public Keys SelectedKeyData
         {
             get
             {
@@ -72,7 +72,7 @@ namespace RenveDor.Module
                     return;
             }
 
-            this.SeletedKeyData = e.KeyData;
+            this.SelectedKeyData = e.KeyData;
         }
 
         private void MaskBox_KeyPress(object sender, KeyPressEventArgs e)
@@ -82,7 +82,7 @@ namespace RenveDor.Module
 
         private void InputKeyScanEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            this.SeletedKeyData = Keys.None;
+            this.SelectedKeyData = Keys.None;
         }
 
         #endregion Event

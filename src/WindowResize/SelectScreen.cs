@@ -38,7 +38,7 @@ namespace RenveDor.WindowResize
 
         public int SpliteWindowHeight { get; set; }
 
-        public SelectScreen Clon()
+        public SelectScreen Clone()
         {
             return (SelectScreen)this.MemberwiseClone();
         }

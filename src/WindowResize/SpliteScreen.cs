@@ -84,7 +84,7 @@ namespace RenveDor.WindowResize
         {
             if (!screens.TryGetValue(copy.DeviceName, out var screen))
             {
-                screens[copy.DeviceName] = copy.Clon();
+                screens[copy.DeviceName] = copy.Clone();
                 return;
             }
 

@@ -130,7 +130,7 @@ namespace RenveDor.Tests
                 var all = SpliteScreen.ScreenListDictionary.ToDictionary(x => x.DeviceName);
                 Assert.False(all["GONE"].Enable);
                 Assert.Equal(4, all["GONE"].SpliteWindowWidth);
-                var c = all[Screen.PrimaryScreen.DeviceName].Clon();
+                var c = all[Screen.PrimaryScreen.DeviceName].Clone();
                 Assert.Equal(3, c.SpliteWindowWidth);
                 Assert.False(SpliteScreen.IsModify(c));
                 c.SpliteWindowHeight = 7;
